@@ -1,0 +1,9 @@
+using System;
+
+namespace Unity.Licensing.Client.Infrastructure
+{
+    public interface IPeriodicTimerFactory
+    {
+        IPeriodicTimer Create(TimeSpan period);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Unity.Licensing.Client.Services.Analytics
+{
+    internal interface IOptOutConfigPeriodicUpdateService
+    {
+        void Start();
+    }
+}

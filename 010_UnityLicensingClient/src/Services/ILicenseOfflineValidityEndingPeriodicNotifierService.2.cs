@@ -1,0 +1,9 @@
+using System;
+
+namespace Unity.Licensing.Client.Services
+{
+    public interface ILicenseOfflineValidityEndingPeriodicNotifierService : IDisposable
+    {
+        void Start();
+    }
+}

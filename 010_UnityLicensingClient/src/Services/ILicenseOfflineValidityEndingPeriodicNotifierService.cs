@@ -1,0 +1,7 @@
+namespace Unity.Licensing.Client.Services
+{
+    public interface ILicenseOfflineValidityEndingPeriodicNotifierService : IDisposable
+    {
+        void Start();
+    }
+}
