@@ -149,5 +149,38 @@ namespace Unity.Licensing.EntitlementContext
             return Convert.ToBase64String(cryptoProvider.ComputeHash(Encoding.UTF8.GetBytes(toHash)));
 #pragma warning restore SYSLIB0021
         }
+
+        /// <summary>
+        /// Exposes the keys of a provider that pass a filter, under mapped names; values are read
+        /// from the provider on each lookup
+        /// </summary>
+        /// <param name="provider">The context provider</param>
+        /// <param name="keyFilter">Selects the keys to expose</param>
+        /// <param name="keyMap">Maps a selected key to the name it is exposed under</param>
+        /// <returns>A context provider with the selected keys</returns>
+        public static IContextProvider WithExtraKeys(this IContextProvider provider, Func<string, bool> keyFilter, Func<string, string> keyMap)
+        {
+            return new ExtraKeysContextProvider(provider, keyFilter, keyMap);
+        }
+
+        /// <summary>
+        /// Returns the key, value pairs of the context that have a value, as sent with a floating
+        /// license request. Unlike <see cref="Dump"/>, a key whose lookup fails is left out
+        /// </summary>
+        /// <param name="provider">The context provider</param>
+        /// <returns>The context values</returns>
+        public static IDictionary<string, string> GetContextForFloatingLicense(this IContextProvider provider)
+        {
+            var context = new Dictionary<string, string>();
+            foreach (var key in provider.Keys)
+            {
+                if (provider.TryGetValue(key, out var value) && !string.IsNullOrWhiteSpace(value))
+                {
+                    context[key] = value;
+                }
+            }
+
+            return context;
+        }
     }
 }

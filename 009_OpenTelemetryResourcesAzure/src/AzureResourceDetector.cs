@@ -38,7 +38,7 @@ public sealed class AzureResourceDetector : IResourceDetector
         var cancellationTokenSource = new CancellationTokenSource(DetectTimeout);
         var cancellationToken = cancellationTokenSource.Token;
 
-        var uri = new Uri(DefaultUri + Path);
+        var uri = new Uri((Environment.GetEnvironmentVariable("AZURE_METADATA_BASE_URI") ?? DefaultUri) + Path);
         using var request = new HttpRequestMessage(HttpMethod.Get, uri);
         // The metadata service rejects requests that lack this header.
         request.Headers.Add("Metadata", "True");

@@ -7,6 +7,6 @@ namespace Unity.Licensing.Client.Communication
         /// <summary>
         /// Sets the protocol version and user agent once they are known, such as after a handshake.
         /// </summary>
-        void Update(ClientVersion protocolVersion, string userAgent, string externalCorrelationId = null);
+        void Update(string protocolVersion, string userAgent, string externalCorrelationId = null);
     }
 }

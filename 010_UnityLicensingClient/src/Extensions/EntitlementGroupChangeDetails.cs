@@ -38,6 +38,7 @@ public class EntitlementGroupChangeDetails
                 case EntitlementGroupChangeReason.EntitlementsAdded:
                 case EntitlementGroupChangeReason.EntitlementsRemoved:
                 case EntitlementGroupChangeReason.FirstLoad:
+                case EntitlementGroupChangeReason.UpdateDateModified:
                     return EntitlementGroupChangeType.Modified;
                 case EntitlementGroupChangeReason.EntitlementGroupAdded:
                     return EntitlementGroupChangeType.Added;

@@ -16,6 +16,19 @@ namespace Unity.Licensing.Client.Extensions
         FirstLoad,
         EntitlementGroupEndDateExpired,
         EntitlementGroupUpdateDateExpired,
-        UpdateDateModified
+        UpdateDateModified,
+        FirstResolverLoad = FirstLoad,
+        EntitlementGroupValidToChanged = EndDateModified,
+        EntitlementGroupUpdateDateChanged = UpdateDateModified,
+        ImmediateLicenseExpiration,
+        EntitlementGroupCountChanged,
+        EntitlementGroupPropertyValueChanged,
+        EntitlementGroupResetPropertyValueChanged,
+        EntitlementGroupBorrowedAutomaticallyCountChanged,
+        EntitlementGroupBorrowStartedCountChanged,
+        EntitlementGroupBorrowExtendedCountChanged,
+        EntitlementGroupBorrowFailedCountChanged,
+        EntitlementGroupValidFromChanged,
+        LicenseServerReconnected
     }
 }

@@ -19,6 +19,7 @@ namespace Unity.Licensing.Client.Services
     using Unity.Licensing.Server.Shared.Contracts;
 
     using LicenseType = Unity.Licensing.EntitlementResolver.License.Xml.Schema.LicenseType;
+    using Infrastructure = Unity.Licensing.Infrastructure;
 
     internal class LicensingOrchestrator : ILicensingOrchestrator, IDisposable
     {
@@ -403,6 +404,7 @@ namespace Unity.Licensing.Client.Services
                 else
                 {
                     errorMessage = result.Error;
+                    return false;
                 }
             }
             catch (Exception e)

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Unity.Licensing.Ipc.Messages
+{
+    public interface IMultiStatusResponse
+    {
+        IEnumerable<SubStatus> GetSubStatuses();
+    }
+}
