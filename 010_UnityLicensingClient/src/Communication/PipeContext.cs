@@ -45,7 +45,7 @@ namespace Unity.Licensing.Client.Communication
                     EnablePacl = true;
                 }
                 // Editors of the 2020.3 line with an older protocol version also get PACL.
-                else if (userAgent.StartsWith("UnityEditor/2020.3"))
+                else if (userAgent?.StartsWith("UnityEditor/2020.3") == true)
                 {
                     EnablePacl = true;
                 }

@@ -47,7 +47,7 @@ namespace Unity.Licensing.Ipc
             using var reader = new JsonTextReader(new StringReader(Encoding.GetString(bytes, index, length))) { DateParseHandling = DateParseHandling.None };
             var json = JObject.Load(reader);
             var messageType = (string)json.GetValue(nameof(Message.MessageType), StringComparison.OrdinalIgnoreCase);
-            if (string.IsNullOrEmpty(messageType))
+            if (messageType is null)
             {
                 throw new JsonSerializationException("The message has no MessageType");
             }
@@ -57,12 +57,13 @@ namespace Unity.Licensing.Ipc
                 return json.ToObject(type, m_Json);
             }
 
-            if (!messageType.EndsWith("Response", StringComparison.Ordinal))
+            if (!messageType.EndsWith("Response", StringComparison.Ordinal) && !string.IsNullOrWhiteSpace(messageType))
             {
                 throw new JsonSerializationException($"Unknown message type: {messageType}");
             }
 
-            // Any other response (e.g. ApiErrorResponse) is read as a bare Response.
+            // Any other response (e.g. ApiErrorResponse) is read as a bare Response; so is a blank
+            // type, which the receiver refuses as an invalid request.
             var response = new Response(messageType);
             m_Json.Populate(json.CreateReader(), response);
             return response;
