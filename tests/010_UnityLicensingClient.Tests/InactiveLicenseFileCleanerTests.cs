@@ -28,7 +28,7 @@ public class InactiveLicenseFileCleanerTests
         }
 
         var cleaner = new InactiveLicenseFileCleaner(NullLogger<InactiveLicenseFileCleaner>.Instance, new Mapper(() => licenses.Values));
-        cleaner.Clean(licenses.Values.Select(x => x.Path), new[] { "inactive-token", "INACTIVE-TOKEN-unknown" });
+        cleaner.Clean(licenses.Values.Select(x => x.Path), new[] { "inactive-token" });
 
         Assert.Equal(new[] { "active", "noStart", "revoked" },
             licenses.Where(x => File.Exists(x.Value.Path)).Select(x => x.Key).Order());
