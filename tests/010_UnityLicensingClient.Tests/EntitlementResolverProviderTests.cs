@@ -1,3 +1,4 @@
+using Unity.Licensing.Client.Analytics;
 using Unity.Licensing.Client.Communication;
 using Unity.Licensing.Client.Extensions;
 using Unity.Licensing.Client.Services;
@@ -70,29 +71,33 @@ public class EntitlementResolverProviderTests
     public async Task UpdateResolver_DiffOfTwoUpdatesRaisesEventAndNotifiesHub()
     {
         var hub = new RecordingHub();
+        var analytics = new CapturedLog();
+        LicensingClientAnalytics.Logger = analytics.CreateLogger("analytics");
         using var provider = Provider(hub: hub);
         var reasons = new List<List<EntitlementGroupChangeReason>>();
         provider.OnResolverUpdated += reasons.Add;
         var past = DateTime.UtcNow.AddHours(-1);
         var tomorrow = DateTime.UtcNow.AddDays(1);
-        GroupsResolver Snapshot(DateTime bValidTo) => new(Group("A", validTo: past), Group("B", validTo: bValidTo),
-            Group("C", LicenseType.Floating, validTo: past));
+        GroupsResolver Snapshot(DateTime later) => new(Group("A", validTo: past), Group("B", validTo: later),
+            Group("C", LicenseType.Floating, validTo: past), Group("D", updateDate: later));
 
         Assert.True(provider.UpdateResolver(resolver: Snapshot(tomorrow)).Success);
+        // The first load is reported to analytics, one event per group.
+        Assert.Equal(4, analytics.Entries.Count(e => e.Message.Contains("licensing.client.entitlementGroupLoaded.v1")));
         Assert.True(provider.UpdateResolver(resolver: Snapshot(tomorrow.AddDays(1))).Success);
 
         Assert.Equal(2, reasons.Count);
         Assert.Equal(new[] { EntitlementGroupChangeReason.FirstLoad }, reasons[0]);
-        Assert.Equal(new[] { EntitlementGroupChangeReason.EndDateModified, EntitlementGroupChangeReason.EntitlementGroupEndDateExpired },
-            reasons[1].Order());
+        Assert.Equal(new[] { EntitlementGroupChangeReason.EndDateModified, EntitlementGroupChangeReason.EntitlementGroupEndDateExpired,
+            EntitlementGroupChangeReason.UpdateDateModified }, reasons[1].Order());
 
         var notifications = await hub.WaitFor(2);
         var expired = Assert.Single(notifications.OfType<LicenseExpiredNotification>()).Details;
         Assert.Equal("A", Assert.Single(expired).EntitlementGroupId); // the expired Floating C gets none
         Assert.Equal(nameof(EntitlementGroupChangeReason.EntitlementGroupEndDateExpired), expired[0].Reason);
         var updated = Assert.Single(notifications.OfType<LicenseUpdateNotification>()).Details;
-        Assert.Equal("B", Assert.Single(updated).EntitlementGroupId);
-        Assert.Equal(nameof(EntitlementGroupChangeType.Modified), updated[0].UpdateType);
+        Assert.Equal(new[] { "B", "D" }, updated.Select(d => d.EntitlementGroupId).Order());
+        Assert.All(updated, d => Assert.Equal(nameof(EntitlementGroupChangeType.Modified), d.UpdateType));
     }
 
     sealed class GroupsResolver(params IEntitlementGroup[] groups) : IResolver

@@ -68,6 +68,18 @@ public sealed class LicensingOrchestratorTests : IDisposable
     }
 
     [Fact]
+    public void TryInitialize_FailsWhenTheResolverCannotBeBuilt()
+    {
+        var services = Services(null);
+        var orchestrator = new LicensingOrchestrator(NullLogger<LicensingOrchestrator>.Instance,
+            services.GetRequiredService<IFloatingLicensingService>(), services.GetRequiredService<IReplicationService>(),
+            Provider(new Mapper(() => throw new IOException("disk unreadable"))), services.GetRequiredService<InactiveLicenseFileCleaner>());
+
+        Assert.False(orchestrator.TryInitialize(out var errorMessage));
+        Assert.Equal("disk unreadable", errorMessage);
+    }
+
+    [Fact]
     public void FloatingLicenseFilter_KeepsOnlyActiveLeases()
     {
         using var held = new CrossProcessFloating("held-token", NullLogger.Instance);
