@@ -17,6 +17,7 @@ namespace Unity.Licensing.Ipc.Messages
         {
             return returns.Select(x => new ReturnEntitlementGroupResult
             {
+                Id = x.Value,
                 Message = x.Error,
                 StatusCode = x.Code,
                 EntitlementGroupId = x.Value

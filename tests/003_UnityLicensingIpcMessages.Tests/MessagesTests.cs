@@ -13,8 +13,8 @@ public class MessagesTests
         }).ToList();
 
         Assert.Equal(2, results.Count);
-        Assert.Equal(("group-1", 200, (string)null), (results[0].EntitlementGroupId, results[0].StatusCode, results[0].Message));
-        Assert.Equal(("group-2", 1404, "Entitlement group is unknown"), (results[1].EntitlementGroupId, results[1].StatusCode, results[1].Message));
+        Assert.Equal(("group-1", "group-1", 200, (string)null), (results[0].EntitlementGroupId, results[0].Id, results[0].StatusCode, results[0].Message));
+        Assert.Equal(("group-2", "group-2", 1404, "Entitlement group is unknown"), (results[1].EntitlementGroupId, results[1].Id, results[1].StatusCode, results[1].Message));
     }
 
     [Fact]

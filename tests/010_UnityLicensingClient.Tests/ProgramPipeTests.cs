@@ -119,6 +119,33 @@ public class ProgramPipeTests
     }
 
     [Fact]
+    public async Task ReturnEntitlementGroupsV2OfKnownGroupsGoesToTheLicensingApiPerLicenseType()
+    {
+        using var server = new RefusingLicenseServer();
+        await using var host = await ClientHost.StartAsync("--licensingApiBaseUrl", server.BaseAddress, "--disable-file-watcher", "true");
+        var provider = host.Services.GetRequiredService<EntitlementResolverProvider>();
+        Assert.True(provider.UpdateResolver(resolver: new GroupsResolver(
+            LicenseBuilder.Group("grp-assigned", LicenseType.Assigned),
+            LicenseBuilder.Group("grp-ulf", LicenseType.Ulf),
+            LicenseBuilder.Group("grp-floating", LicenseType.Floating))).Success);
+        var ulf = Path.Combine(Environment.GetEnvironmentVariable("UNITY_LICENSING_COMMON_DIR")!, "Unity_lic.ulf");
+        File.WriteAllText(ulf, "<License/>");
+        await using var client = await PipeClient.ConnectAsync(MultiClientPipeServer.DefaultPipeName);
+
+        var response = await client.RequestAsync<ReturnEntitlementGroupResponseV2>(
+            new ReturnEntitlementGroupRequestV2 { EntitlementGroupIds = { "grp-assigned", "grp-ulf", "grp-floating" } });
+
+        Assert.Equal(
+            new[] { ("grp-assigned", 403), ("grp-ulf", 403), ("grp-floating", 1501) }.OrderBy(x => x.Item1),
+            response.Results.Select(r => (r.Id, r.StatusCode)).OrderBy(x => x.Id));
+        Assert.Equal(
+            new[] { ("POST", "/v1/activations"), ("GET", "/v1/entitlements/license-file"), ("POST", "/v1/ulf/returns") },
+            server.Requests.Select(r => (r.Method, r.Path)).OrderBy(x => x.Path));
+        // A refused return keeps the ULF file.
+        Assert.True(File.Exists(ulf));
+    }
+
+    [Fact]
     public async Task RefusedFloatingLeaseStillAnswersHandshakeAndLastDisconnectReturnsNothing()
     {
         using var server = new RefusingLicenseServer();
