@@ -104,20 +104,6 @@ namespace Unity.Licensing.Client.Services.Licensing
             return Guid.NewGuid();
         }
 
-        private ClientContext BuildClientContext()
-        {
-            // Same context and same machine-key fallback as the replication sync request.
-            var additionalContext = m_ContextProvider.GetContextForFloatingLicense();
-            if (m_ContextProvider.TryGetValue("Legacy.MachineBinding5", out var machineIdentifier) &&
-                machineIdentifier == null)
-            {
-                m_Configuration.ClientContextConfiguration.MachineIdentifierKey = "Legacy.MachineBinding1";
-            }
-
-            return new ClientContext(m_Configuration.ClientContextConfiguration.UserIdentifierKey,
-                m_Configuration.ClientContextConfiguration.MachineIdentifierKey, additionalContext);
-        }
-
         private static async Task<LicenseLease> ReadLease(HttpContent content)
         {
             return JsonConvert.DeserializeObject<LicenseLease>(await content.ReadAsStringAsync())
@@ -144,7 +130,7 @@ namespace Unity.Licensing.Client.Services.Licensing
                 using var request = new HttpRequestMessage(method, route);
                 if (withClientContext)
                 {
-                    var clientContext = BuildClientContext();
+                    var clientContext = ReplicationService.BuildClientContext(m_ContextProvider, m_Configuration);
                     if (!clientContext.IsValid)
                     {
                         m_Logger.LogError("Unable to send {Method} {Route} due to invalid client context: {ClientContext}",

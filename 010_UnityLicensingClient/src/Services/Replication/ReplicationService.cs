@@ -48,18 +48,7 @@ namespace Unity.Licensing.Client.Services.Replication
         {
             var syncRoute = m_ReplicationConfiguration.UseLsd ? "/v2/license/sync" : "/v1/license/sync";
 
-            var additionalContext = m_ContextProvider.GetContextForFloatingLicense();
-            // When the Legacy.MachineBinding5 key exists but holds null, the machine identifier
-            // falls back to Legacy.MachineBinding1. This changes the shared configuration object
-            // for every later call.
-            if (m_ContextProvider.TryGetValue("Legacy.MachineBinding5", out var machineIdentifier) &&
-                machineIdentifier == null)
-            {
-                m_ReplicationConfiguration.ClientContextConfiguration.MachineIdentifierKey = "Legacy.MachineBinding1";
-            }
-
-            var clientContext = new ClientContext(m_ReplicationConfiguration.ClientContextConfiguration.UserIdentifierKey,
-                m_ReplicationConfiguration.ClientContextConfiguration.MachineIdentifierKey, additionalContext);
+            var clientContext = BuildClientContext(m_ContextProvider, m_ReplicationConfiguration);
 
             if (!clientContext.IsValid)
             {
@@ -115,6 +104,26 @@ namespace Unity.Licensing.Client.Services.Replication
 
             m_Logger.LogInformation("Successfully synced entitlements from {SyncRoute} in {TotalSeconds} seconds", syncRoute, timer.Elapsed.TotalSeconds);
             return true;
+        }
+
+        /// <summary>
+        /// The client context of the requests to the licensing server (the sync here, the leases and
+        /// sessions of FloatingLicensingService).
+        /// </summary>
+        internal static ClientContext BuildClientContext(IContextProvider contextProvider, ReplicationServiceConfiguration configuration)
+        {
+            var additionalContext = contextProvider.GetContextForFloatingLicense();
+            // When the Legacy.MachineBinding5 key exists but holds null, the machine identifier
+            // falls back to Legacy.MachineBinding1. This changes the shared configuration object
+            // for every later call.
+            if (contextProvider.TryGetValue("Legacy.MachineBinding5", out var machineIdentifier) &&
+                machineIdentifier == null)
+            {
+                configuration.ClientContextConfiguration.MachineIdentifierKey = "Legacy.MachineBinding1";
+            }
+
+            return new ClientContext(configuration.ClientContextConfiguration.UserIdentifierKey,
+                configuration.ClientContextConfiguration.MachineIdentifierKey, additionalContext);
         }
 
         private async Task UncompressZipArchive(Stream contentStream, string destination)
