@@ -49,13 +49,20 @@ namespace Unity.Licensing.EntitlementContext
                     case UserKeyName:
                         // Each access asks the directory afresh, so repeated lookups can differ
                         // and can be slow or fail when no domain is reachable.
-                        value = UserPrincipal.Current.UserPrincipalName;
+                        using (var principal = UserPrincipal.Current)
+                        using (principal.Context)
+                        {
+                            value = principal.UserPrincipalName;
+                        }
                         return true;
 
                     case DomainKeyName:
                         // Throws when the machine is not joined to a domain; the catch below turns
                         // that into a false result rather than an exception.
-                        value = System.DirectoryServices.ActiveDirectory.Domain.GetCurrentDomain().Name;
+                        using (var domain = System.DirectoryServices.ActiveDirectory.Domain.GetCurrentDomain())
+                        {
+                            value = domain.Name;
+                        }
                         return true;
 
                     default:

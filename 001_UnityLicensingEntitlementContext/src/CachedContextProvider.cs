@@ -26,6 +26,8 @@ namespace Unity.Licensing.EntitlementContext
 
         private readonly Timer m_CacheTimer;
         private readonly ReaderWriterLockSlim m_CacheLock = new ReaderWriterLockSlim();
+        private readonly object m_RefreshLock = new object();
+        private bool m_Disposed;
         private IDictionary<string, string> m_ContextCache;
 
         /// <summary>
@@ -54,10 +56,33 @@ namespace Unity.Licensing.EntitlementContext
             m_ContextCache = new Dictionary<string, string>();
             // The timer is created disarmed; UpdateCache arms it as a one-shot, so a slow refresh
             // never overlaps the next one.
-            m_CacheTimer = new Timer(UpdateCache, null, Timeout.Infinite, Timeout.Infinite);
+            m_CacheTimer = new Timer(RefreshCache, null, Timeout.Infinite, Timeout.Infinite);
             // Runs synchronously, so construction blocks for as long as the inner provider takes
             // to answer every key.
             UpdateCache();
+        }
+
+        private void RefreshCache(object state)
+        {
+            // Dispose waits for a running refresh, and a refresh due after Dispose does nothing.
+            lock (m_RefreshLock)
+            {
+                if (m_Disposed)
+                {
+                    return;
+                }
+
+                try
+                {
+                    UpdateCache(state);
+                }
+                catch (Exception)
+                {
+                    // The inner provider failed: the previous cache stays, and the refresh is
+                    // tried again a period later.
+                    m_CacheTimer.Change(m_InvalidationPeriod, TimeSpan.FromMilliseconds(-1));
+                }
+            }
         }
 
         internal void UpdateCache(object state = null)
@@ -132,9 +157,13 @@ namespace Unity.Licensing.EntitlementContext
         /// <inheritdoc />
         public void Dispose()
         {
-            // Disposing the lock while a timer callback is running can make that callback throw.
-            m_CacheTimer?.Dispose();
-            m_CacheLock?.Dispose();
+            // Waits for a timer refresh that is running, so it never meets a disposed lock or timer.
+            lock (m_RefreshLock)
+            {
+                m_Disposed = true;
+                m_CacheTimer?.Dispose();
+                m_CacheLock?.Dispose();
+            }
         }
     }
 }

@@ -49,9 +49,9 @@ namespace Unity.Licensing.EntitlementContext
         {
             // Each value is fetched twice, once to filter and once to store, so a provider whose
             // values change between calls can store a blank value; a key listed but not answered
-            // throws KeyNotFoundException.
-            return provider.Keys.Where(key => !string.IsNullOrWhiteSpace(provider.GetValue(key)))
-                .ToDictionary(k => k, provider.GetValue);
+            // is skipped.
+            return provider.Keys.Where(key => !string.IsNullOrWhiteSpace(provider.GetValueOrNull(key)))
+                .ToDictionary(k => k, provider.GetValueOrNull);
         }
 
         /// <summary>

@@ -61,14 +61,19 @@ namespace Unity.Licensing.EntitlementContext
                     case UserKeyName:
                         // Reading UserPrincipal.Current throws when the process is not running as
                         // a domain user, and that lands in the catch below.
-                        var principal = UserPrincipal.Current;
-                        value = principal.UserPrincipalName;
+                        using (var principal = UserPrincipal.Current)
+                        using (principal.Context)
+                        {
+                            value = principal.UserPrincipalName;
+                        }
                         return true;
                     case DomainKeyName:
                         // GetCurrentDomain throws on a machine that is not joined to a domain, so
                         // the domain key then yields false.
-                        var domain = Domain.GetCurrentDomain();
-                        value = domain.Name;
+                        using (var domain = Domain.GetCurrentDomain())
+                        {
+                            value = domain.Name;
+                        }
                         return true;
                     default:
                         value = null;

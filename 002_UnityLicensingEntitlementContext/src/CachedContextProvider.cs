@@ -18,6 +18,8 @@ namespace Unity.Licensing.EntitlementContext
         readonly TimeSpan m_InvalidationPeriod;
         readonly Timer m_CacheTimer;
         readonly ReaderWriterLockSlim m_CacheLock = new ReaderWriterLockSlim();
+        readonly object m_RefreshLock = new object();
+        bool m_Disposed;
 
         /// <summary>
         /// The whole dictionary is replaced on each refresh and never changed in place, so readers
@@ -50,14 +52,40 @@ namespace Unity.Licensing.EntitlementContext
             m_ContextCache = new Dictionary<string, string>();
             // The timer is created stopped; it is only armed after each refresh, so refreshes
             // never overlap and the next one starts a full period after the last ends.
-            m_CacheTimer = new Timer(UpdateCache, null, Timeout.Infinite, Timeout.Infinite);
+            m_CacheTimer = new Timer(RefreshCache, null, Timeout.Infinite, Timeout.Infinite);
             // The first fill runs at once on the constructing thread, so a slow or failing
             // provider delays or breaks construction.
             UpdateCache();
         }
 
         /// <summary>
-        /// This is also the timer callback, which is why it takes an unused state argument.
+        /// The timer callback. Dispose waits for a running refresh, and a refresh due after Dispose
+        /// does nothing.
+        /// </summary>
+        void RefreshCache(object state)
+        {
+            lock (m_RefreshLock)
+            {
+                if (m_Disposed)
+                {
+                    return;
+                }
+
+                try
+                {
+                    UpdateCache(state);
+                }
+                catch (Exception)
+                {
+                    // The wrapped provider failed: the previous cache stays, and the refresh is
+                    // tried again a period later.
+                    m_CacheTimer.Change(m_InvalidationPeriod, TimeSpan.FromMilliseconds(Timeout.Infinite));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Builds a new snapshot and re-arms the timer; it takes the timer's unused state argument.
         /// </summary>
         internal void UpdateCache(object state = null)
         {
@@ -139,8 +167,14 @@ namespace Unity.Licensing.EntitlementContext
         public void Dispose()
         {
             // Disposing does not dispose the wrapped provider; whoever owns it must dispose it.
-            m_CacheTimer?.Dispose();
-            m_CacheLock?.Dispose();
+            // It waits for a running timer refresh, so that refresh never meets a disposed lock or
+            // timer.
+            lock (m_RefreshLock)
+            {
+                m_Disposed = true;
+                m_CacheTimer?.Dispose();
+                m_CacheLock?.Dispose();
+            }
         }
     }
 }

@@ -51,11 +51,11 @@ namespace Unity.Licensing.EntitlementContext
         /// <returns>The available contexts</returns>
         public static IDictionary<string, string> Dump(this IContextProvider provider)
         {
-            // Each value is looked up twice, once to filter and once to store it, and a listed key
-            // whose lookup fails makes GetValue throw here.
+            // Each value is looked up twice, once to filter and once to store it; a listed key
+            // whose lookup fails is skipped.
             return provider.Keys
-                .Where(key => !string.IsNullOrWhiteSpace(provider.GetValue(key)))
-                .ToDictionary(k => k, provider.GetValue);
+                .Where(key => !string.IsNullOrWhiteSpace(provider.GetValueOrNull(key)))
+                .ToDictionary(k => k, provider.GetValueOrNull);
         }
 
         /// <summary>
@@ -165,7 +165,7 @@ namespace Unity.Licensing.EntitlementContext
 
         /// <summary>
         /// Returns the key, value pairs of the context that have a value, as sent with a floating
-        /// license request. Unlike <see cref="Dump"/>, a key whose lookup fails is left out
+        /// license request. A key whose lookup fails is left out
         /// </summary>
         /// <param name="provider">The context provider</param>
         /// <returns>The context values</returns>

@@ -76,14 +76,14 @@ public class ContextTests
     }
 
     [Fact]
-    public void ActiveDirectoryAnswersFalseOffWindowsSoDumpFailsButCacheAndFloatingContextSkipIt()
+    public void ActiveDirectoryAnswersFalseOffWindowsSoDumpCacheAndFloatingContextSkipIt()
     {
         var ad = ActiveDirectory();
         Assert.False(ad.TryGetValue(ActiveDirectoryUserIdentityContextProvider.UserKeyName, out _));
         Assert.False(ad.TryGetValue(ActiveDirectoryUserIdentityContextProvider.DomainKeyName, out _));
 
         var context = new CompositeContextProvider { ChildProviders = { new ManualContextProvider { { "a", "1" }, { "blank", "" } }, ad } };
-        Assert.Throws<KeyNotFoundException>(() => context.Dump());
+        Assert.Equal(new Dictionary<string, string> { ["a"] = "1" }, context.Dump());
         Assert.Equal(new Dictionary<string, string> { ["a"] = "1" }, context.GetContextForFloatingLicense());
         Assert.Equal(new Dictionary<string, string> { ["a"] = "1" }, context.WithCaching().Dump());
     }
@@ -99,6 +99,29 @@ public class ContextTests
         Assert.Equal("1", cached.GetValue("a"));
         Assert.False(cached.TryGetValue("b", out _));
         Assert.Throws<ArgumentOutOfRangeException>(() => inner.WithCaching(TimeSpan.FromSeconds(9)));
+    }
+
+    [Fact]
+    public async Task CacheKeepsItsValuesWhenATimerRefreshFailsAndDisposeWaitsForARunningRefresh()
+    {
+        var inner = new SlowOrFailingProvider();
+        var cached = (CachedContextProvider)inner.WithCaching(TimeSpan.FromSeconds(10));
+        inner.Failure = new ContextProviderException("no context", null);
+        inner.Value = "2";
+
+        // The first timer refresh fails: the process goes on, the old values stay.
+        await SlowOrFailingProvider.WaitUntil(() => inner.KeyReads == 2);
+        Assert.Equal("1", cached.GetValue("a"));
+
+        // The refresh is tried again a period later; Dispose waits while it runs.
+        inner.Gate.Reset();
+        inner.Failure = null;
+        await SlowOrFailingProvider.WaitUntil(() => inner.KeyReads == 3);
+        var disposing = Task.Run(cached.Dispose);
+        await Task.Delay(300);
+        Assert.False(disposing.IsCompleted);
+        inner.Gate.Set();
+        await disposing.WaitAsync(TimeSpan.FromSeconds(10));
     }
 
     [Fact]

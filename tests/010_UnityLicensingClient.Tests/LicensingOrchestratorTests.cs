@@ -124,6 +124,36 @@ public sealed class LicensingOrchestratorTests : IDisposable
     }
 
     [Fact]
+    public async Task HandshakesAndDisconnectsRunBesideResolverUpdatesThatTrackNewLeases()
+    {
+        using var server = new RefusingLicenseServer();
+        var updates = 0;
+        // Each resolver update finds a hundred borrow licences on disk, one of them new.
+        var (orchestrator, _) = Initialized(server.BaseAddress, () => Enumerable.Range(Interlocked.Increment(ref updates), 100)
+            .Select(i => License(LicenseType.Borrow, $"borrow-{i}", Valid($"borrow-{i}"))).ToList());
+
+        var editor = Task.Run(() =>
+        {
+            for (var i = 0; i < 1000; i++)
+            {
+                var session = new Communication.PipeContext();
+                Assert.True(orchestrator.OnClientHandshakeSuccess(session).Success);
+                Assert.True(orchestrator.TryReturnLicense(session.SessionId));
+            }
+        });
+        var watcher = Task.Run(() =>
+        {
+            for (var i = 0; i < 1000; i++)
+            {
+                Assert.True(orchestrator.TryUpdateResolver(out var error), error);
+            }
+        });
+        await Task.WhenAll(editor, watcher);
+
+        Assert.Equal(Volatile.Read(ref updates) + 99, orchestrator.m_TrackedLeasesByToken.Count);
+    }
+
+    [Fact]
     public void TryReturnBorrowLicense_AnswersErrors()
     {
         using var server = new RefusingLicenseServer();

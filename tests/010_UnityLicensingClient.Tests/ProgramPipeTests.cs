@@ -194,6 +194,24 @@ public class ProgramPipeTests
         Assert.Equal(endDate, DateTime.Parse(detail.EndDate, null, System.Globalization.DateTimeStyles.AdjustToUniversal), TimeSpan.FromSeconds(1));
     }
 
+    [Fact]
+    public async Task ASendFromAnOffsetWithoutACountSendsTheRestOfTheBuffer()
+    {
+        using var stream = new MemoryStream();
+        using var handler = new Communication.ApiPipeHandler(Microsoft.Extensions.Logging.Abstractions.NullLogger.Instance, stream, PipeClient.Serializer, null);
+
+        handler.SendMessage(Json("__{}"), 2);
+        await handler.SendMessageAsync(Json("___[]"), 3);
+
+        stream.Position = 0;
+        var frames = new List<string>();
+        await foreach (var frame in Ipc.StreamMessageExtensions.GetMessagesAsync(stream))
+        {
+            frames.Add(Encoding.UTF8.GetString(frame));
+        }
+        Assert.Equal(new[] { "{}", "[]" }, frames);
+    }
+
     static EntitlementGroup Group(DateTime validTo) => new()
     {
         Identifier = "group-std",

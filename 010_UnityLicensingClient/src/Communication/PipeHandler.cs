@@ -85,9 +85,9 @@ internal abstract class PipeHandler : IPipeHandler
     /// </remarks>
     public void SendMessage(byte[] responseBuffer, int offset=0, int? count=null)
     {
-        // With count omitted, the whole buffer is sent from the given offset. Write passes index
-        // and length through unchanged as offset and length.
-        Write(responseBuffer, offset, count ?? responseBuffer.Length);
+        // With count omitted, the rest of the buffer is sent from the given offset. Write passes
+        // index and length through unchanged as offset and length.
+        Write(responseBuffer, offset, count ?? responseBuffer.Length - offset);
     }
 
     /// <summary>
@@ -101,16 +101,15 @@ internal abstract class PipeHandler : IPipeHandler
     /// </remarks>
     public Task SendMessageAsync(byte[] messageBytes, int offset=0, int? count=null)
     {
-        return WriteAsync(messageBytes, offset, count ?? messageBytes.Length);
+        return WriteAsync(messageBytes, offset, count ?? messageBytes.Length - offset);
     }
 
     private readonly Stream m_PipeStream;
 
     private void Write(byte[] buffer, int index, int length)
     {
-        // Used only for the log line. For index 0 it equals the byte count; for other offsets this
-        // difference is not the number of bytes sent.
-        var contentLength = length - index;
+        // Used only for the log line: the number of bytes sent.
+        var contentLength = length;
         if (m_Log.IsEnabled(LogLevel.Debug))
         {
             m_Log.LogDebug("Sending {ContentLength} bytes to client ...", contentLength);
@@ -126,7 +125,7 @@ internal abstract class PipeHandler : IPipeHandler
 
     private async Task WriteAsync(byte[] buffer, int index, int length)
     {
-        var contentLength = length - index;
+        var contentLength = length;
         if (m_Log.IsEnabled(LogLevel.Debug))
         {
             m_Log.LogDebug("Sending {ContentLength} bytes to client (async) ...", contentLength);

@@ -99,7 +99,7 @@ namespace Unity.Licensing.Client.Configuration
                 try
                 {
                     // The synchronous Send blocks the calling thread until the response arrives.
-                    var response = m_HttpClient.Send(requestMessage);
+                    using var response = m_HttpClient.Send(requestMessage);
                     if (response.IsSuccessStatusCode)
                     {
                         var content = response.Content.ReadAsStringAsync().GetAwaiter();

@@ -61,13 +61,16 @@ namespace Unity.Licensing.Client.Configuration
                     m_FileSystem.WriteAllText(m_ConfigFilePath, "{}");
                 }
                 var jsonData = new JsonConfigurationData(File.ReadAllText(m_ConfigFilePath));
-                foreach (var (key, value) in m_ConfigKeyValueList) {
+                var pending = m_ConfigKeyValueList.ToArray();
+                foreach (var (key, value) in pending) {
                     jsonData.SetValue(key, value);
                 }
                 m_FileSystem.WriteAllText(m_ConfigFilePath, jsonData.GetJsonString);
                 // Pending values are cleared only after a successful write; on failure they stay
-                // for the next attempt.
-                m_ConfigKeyValueList.Clear();
+                // for the next attempt. A value added or changed meanwhile stays for the next save.
+                foreach (var written in pending) {
+                    m_ConfigKeyValueList.TryRemove(written);
+                }
                 return true;
             }
             catch (Exception ex)

@@ -73,7 +73,7 @@ namespace Unity.Licensing.Client.Services
                 LicenseType.Floating => Result.Fail(k_UnknownLicenseTypeErrorCode, "Floating license return is not supported", entitlementGroupId),
                 LicenseType.Borrow => Result.Fail(k_UnknownLicenseTypeErrorCode, "Borrow license return is not supported", entitlementGroupId),
                 LicenseType.Assigned => throw new System.ArgumentException("Assigned license can not be returned from this method"),
-                _ => Result.Fail(k_UnknownEntitlementGroupErrorCode, "License type is unknown", entitlementGroupId)
+                _ => Result.Fail(k_UnknownLicenseTypeErrorCode, "License type is unknown", entitlementGroupId)
             };
             // On success the result carries the group's resolved identifier; on failure it carries
             // the id the caller asked for.

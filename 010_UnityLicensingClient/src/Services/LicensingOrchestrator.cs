@@ -70,7 +70,8 @@ namespace Unity.Licensing.Client.Services
             m_ReplicationService = replicationService ?? throw new ArgumentNullException(nameof(replicationService));
             m_EntitlementResolverProvider = entitlementResolverProvider ?? throw new ArgumentNullException(nameof(entitlementResolverProvider));
             m_InactiveLicenseFileCleaner = inactiveLicenseFileCleaner;
-            m_TrackedLeasesByToken = new Dictionary<string, TrackedLease>(StringComparer.OrdinalIgnoreCase);
+            // Handshakes, revokes and resolver updates run on different threads.
+            m_TrackedLeasesByToken = new ConcurrentDictionary<string, TrackedLease>(StringComparer.OrdinalIgnoreCase);
             m_ActiveSessionIds = new ConcurrentDictionary<string, byte>();
             m_ActiveEditorSessionIds = new ConcurrentDictionary<string, byte>();
             // After each successful resolver update, license files for expired or unusable leases
@@ -105,6 +106,7 @@ namespace Unity.Licensing.Client.Services
             // licenses are rejected by the filter.
             IsFloatingLicensingEnabled = floatingLicensingServiceIsInitialized && replicationServiceIsInitialized;
 
+            var serviceErrorMessage = errorMessage;
             if (!TryUpdateResolver(out errorMessage))
             {
                 return false;
@@ -115,6 +117,7 @@ namespace Unity.Licensing.Client.Services
             if (!IsFloatingLicensingEnabled && !m_EntitlementResolverProvider.Resolver.IsCurrentlyActive())
             {
                 m_Logger.LogWarning("Unable to find valid licenses and remote licensing service is not configured");
+                errorMessage = serviceErrorMessage;
             }
             else
             {
@@ -454,24 +457,28 @@ namespace Unity.Licensing.Client.Services
         {
             var token = lease.LeaseToken;
 
-            if (m_TrackedLeasesByToken.TryGetValue(token, out var trackedLease))
+            // One lookup-and-track at a time, so two threads never track the same token twice.
+            lock (m_TrackedLeasesByToken)
             {
-                // A token whose earlier lease expired is tracked again when the incoming lease is
-                // not expired. The old entry is overwritten, not disposed here.
-                if (trackedLease.TrackingState == LicenseLeaseState.Expired && lease.State != LicenseLeaseState.Expired)
+                if (m_TrackedLeasesByToken.TryGetValue(token, out var trackedLease))
                 {
-                    var newLease = CreateAndStartTracking(lease);
-                    m_TrackedLeasesByToken[token] = newLease;
-                    return newLease;
+                    // A token whose earlier lease expired is tracked again when the incoming lease is
+                    // not expired. The old entry is overwritten, not disposed here.
+                    if (trackedLease.TrackingState == LicenseLeaseState.Expired && lease.State != LicenseLeaseState.Expired)
+                    {
+                        var newLease = CreateAndStartTracking(lease);
+                        m_TrackedLeasesByToken[token] = newLease;
+                        return newLease;
+                    }
+
+                    return trackedLease;
                 }
 
-                return trackedLease;
+                var createdLease = CreateAndStartTracking(lease);
+                m_TrackedLeasesByToken.Add(token, createdLease);
+
+                return createdLease;
             }
-
-            var createdLease = CreateAndStartTracking(lease);
-            m_TrackedLeasesByToken.Add(token, createdLease);
-
-            return createdLease;
         }
 
         internal class LicenseLease : Server.Shared.Contracts.LicenseLease
@@ -786,9 +793,9 @@ namespace Unity.Licensing.Client.Services
                 return;
             }
 
-            // The entry is removed without disposing the lease, so its cross-process queue and
-            // Revoked handler stay attached.
-            lease.Scheduler?.Dispose();
+            // The lease is disposed with its entry, which releases its cross-process queue and
+            // Revoked handler.
+            CleanTrackedLease(lease);
             m_TrackedLeasesByToken.Remove(leaseToken);
 
             m_Logger.LogInformation("Removed inactive floating lease token from renew scheduler: {LeaseToken}", leaseToken);

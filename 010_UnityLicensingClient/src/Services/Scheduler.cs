@@ -32,17 +32,21 @@ namespace Unity.Licensing.Client.Services
         private void Schedule(TimeSpan dueTime)
         {
             // When the ticker returns Never, the scheduler stops for good; later ticks cannot
-            // rearm the disposed timer.
-            if (dueTime == Never)
+            // rearm the disposed timer. The lock keeps a Dispose on another thread from coming
+            // between the check and the rearm.
+            lock (m_Timer)
             {
-                m_Timer.Dispose();
-                m_Disposed = true;
-            }
-            else if (!m_Disposed)
-            {
-                // The period is infinite, so each tick fires once and the next tick is only
-                // scheduled after the ticker's task completes. Runs never overlap.
-                m_Timer.Change(dueTime, Timeout.InfiniteTimeSpan);
+                if (dueTime == Never)
+                {
+                    m_Timer.Dispose();
+                    m_Disposed = true;
+                }
+                else if (!m_Disposed)
+                {
+                    // The period is infinite, so each tick fires once and the next tick is only
+                    // scheduled after the ticker's task completes. Runs never overlap.
+                    m_Timer.Change(dueTime, Timeout.InfiniteTimeSpan);
+                }
             }
         }
 
@@ -71,10 +75,13 @@ namespace Unity.Licensing.Client.Services
 
         public void Dispose()
         {
-            if (!m_Disposed)
+            lock (m_Timer)
             {
-                m_Timer.Dispose();
-                m_Disposed = true;
+                if (!m_Disposed)
+                {
+                    m_Timer.Dispose();
+                    m_Disposed = true;
+                }
             }
         }
     }

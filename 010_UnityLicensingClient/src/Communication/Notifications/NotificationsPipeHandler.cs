@@ -30,7 +30,7 @@ namespace Unity.Licensing.Client.Communication.Notifications
                 while (!cancellationToken.IsCancellationRequested && m_PipeStream.IsConnected)
                 {
                     // The 100 ms delay paces the loop. Cancellation during the delay or the read
-                    // ends the loop through TaskCanceledException.
+                    // ends the loop through OperationCanceledException.
                     await Task.Delay(100, cancellationToken);
                     var bytesRead = await m_PipeStream.ReadAsync(buffer, 0, buffer.Length, cancellationToken);
                     // Zero bytes read means the client closed its end.
@@ -40,7 +40,7 @@ namespace Unity.Licensing.Client.Communication.Notifications
                     }
                 }
             }
-            catch (TaskCanceledException)
+            catch (OperationCanceledException)
             {
                 // When we are stopping the service this is normal and can be ignored
             }
