@@ -80,7 +80,7 @@ namespace Unity.Licensing.EntitlementContext
                 {
                     // The inner provider failed: the previous cache stays, and the refresh is
                     // tried again a period later.
-                    m_CacheTimer.Change(m_InvalidationPeriod, TimeSpan.FromMilliseconds(-1));
+                    m_CacheTimer.Change(m_InvalidationPeriod, TimeSpan.FromMilliseconds(Timeout.Infinite));
                 }
             }
         }
@@ -112,8 +112,8 @@ namespace Unity.Licensing.EntitlementContext
             {
                 m_CacheLock.ExitWriteLock();
                 // The timer is re-armed even when the swap fails; a dueTime of the period with
-                // period -1 fires just once per refresh.
-                m_CacheTimer.Change(m_InvalidationPeriod, TimeSpan.FromMilliseconds(-1));
+                // period Infinite fires just once per refresh.
+                m_CacheTimer.Change(m_InvalidationPeriod, TimeSpan.FromMilliseconds(Timeout.Infinite));
             }
         }
 
