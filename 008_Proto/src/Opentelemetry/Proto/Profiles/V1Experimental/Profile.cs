@@ -4,7 +4,7 @@ using pbr = global::Google.Protobuf.Reflection;
 
 namespace OpenTelemetry.Proto.Profiles.V1Experimental
 {
-    internal sealed class Profile : pb::IMessage<Profile>, pb::IMessage, global::System.IEquatable<Profile>, pb::IDeepCloneable<Profile>, pb::IBufferMessage
+    internal sealed class Profile : pb::IMessage<Profile>, pb::IBufferMessage
     {
         /// <summary>
         /// A single shared parser is used; each parse creates a fresh Profile through the factory
