@@ -46,7 +46,7 @@ namespace Unity.Licensing.EntitlementContext
             // in.
             if (m_InvalidationPeriod < k_MinimumInvalidationPeriod)
             {
-                throw new ArgumentOutOfRangeException($"{nameof(invalidationPeriod)}", invalidationPeriod,
+                throw new ArgumentOutOfRangeException(nameof(invalidationPeriod), invalidationPeriod,
                     $"{nameof(invalidationPeriod)} must be greater than {k_MinimumInvalidationPeriod.TotalSeconds} seconds)");
             }
 
