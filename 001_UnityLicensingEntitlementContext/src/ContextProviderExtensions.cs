@@ -60,9 +60,9 @@ namespace Unity.Licensing.EntitlementContext
         ///
         /// </summary>
         /// <returns>A new context provider that supplies the queried context values from a cache that is periodically updated hourly</returns>
-        public static IContextProvider WithCaching(this IContextProvider provider, TimeSpan? invalidationPeriodMs = null)
+        public static IContextProvider WithCaching(this IContextProvider provider, TimeSpan? invalidationPeriod = null)
         {
-            return new CachedContextProvider(provider, invalidationPeriodMs);
+            return new CachedContextProvider(provider, invalidationPeriod);
         }
 
         /// <summary>

@@ -62,11 +62,11 @@ namespace Unity.Licensing.EntitlementContext
         /// Wraps the instance in a cache that defers the lookup of actual values
         /// </summary>
         /// <param name="provider">The context provider</param>
-        /// <param name="invalidationPeriodMs">The invalidation period for the cache</param>
+        /// <param name="invalidationPeriod">The invalidation period for the cache</param>
         /// <returns>a cached context provider</returns>
-        public static IContextProvider WithCaching(this IContextProvider provider, TimeSpan? invalidationPeriodMs = null)
+        public static IContextProvider WithCaching(this IContextProvider provider, TimeSpan? invalidationPeriod = null)
         {
-            return new CachedContextProvider(provider, invalidationPeriodMs);
+            return new CachedContextProvider(provider, invalidationPeriod);
         }
 
         /// <summary>
