@@ -45,16 +45,16 @@ namespace Unity.Licensing.Client.Communication
                     return;
                 }
 
-                if (deserializedMessage is Message message1)
+                if (deserializedMessage is Message requestMessage)
                 {
                     if (m_Log.IsEnabled(LogLevel.Debug))
                     {
-                        m_Log.LogDebug("REQ-{RequestNumber} | Received {RequestType} from {UserAgent}", RequestNumber, message1.MessageType, PipeContext.UserAgent);
+                        m_Log.LogDebug("REQ-{RequestNumber} | Received {RequestType} from {UserAgent}", RequestNumber, requestMessage.MessageType, PipeContext.UserAgent);
                     }
 
-                    span.SetRequestName(message1.MessageType);
-                    var response = InvokeControllerHandleRequest(message1);
-                    SendResponse(message1, response);
+                    span.SetRequestName(requestMessage.MessageType);
+                    var response = InvokeControllerHandleRequest(requestMessage);
+                    SendResponse(requestMessage, response);
                     span.SetResponse(response);
                     return;
                 }

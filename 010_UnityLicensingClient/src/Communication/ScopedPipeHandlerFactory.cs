@@ -37,8 +37,8 @@ namespace Unity.Licensing.Client.Communication
             // later ones get #2, #3 and so on. It only labels the logger name.
             var instanceCount = s_InstanceCounts.AddOrUpdate(typeof(TPipeHandler), 0, (_, cnt) => Interlocked.Increment(ref cnt));
             var count = Interlocked.Increment(ref instanceCount);
-            var d = $"{typeof(TPipeHandler)}#{count}";
-            var logger = scope.ServiceProvider.GetService<ILoggerFactory>()?.CreateLogger(d);
+            var loggerName = $"{typeof(TPipeHandler)}#{count}";
+            var logger = scope.ServiceProvider.GetService<ILoggerFactory>()?.CreateLogger(loggerName);
             if (logger == null)
             {
                 logger = NullLogger.Instance;

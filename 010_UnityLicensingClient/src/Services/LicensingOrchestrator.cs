@@ -40,7 +40,7 @@ namespace Unity.Licensing.Client.Services
         internal readonly ConcurrentDictionary<string, byte> m_ActiveEditorSessionIds;
         private readonly InactiveLicenseFileCleaner m_InactiveLicenseFileCleaner;
 
-        private static readonly object k_ResolverLock = new object();
+        private static readonly object k_DisposeLock = new object();
 
         internal Action OnResolverUpdated = () => { };
         
@@ -835,7 +835,7 @@ namespace Unity.Licensing.Client.Services
 
             // The static lock is shared by all instances, so concurrent disposals return leases
             // one at a time.
-            lock (k_ResolverLock)
+            lock (k_DisposeLock)
             {
                 ReturnActiveFloatingLeases();
             }

@@ -44,7 +44,7 @@ namespace Unity.Licensing.Client.Services.Replication
             foreach (var fileToDelete in filePaths)
             {
                 m_Logger.LogInformation("Deleting {Reason} license file: {FileToDelete}", reason, fileToDelete);
-                if (DeletedFile(fileToDelete))
+                if (TryDeleteFile(fileToDelete))
                 {
                     deleted++;
                 }
@@ -57,7 +57,7 @@ namespace Unity.Licensing.Client.Services.Replication
         /// Returns false for a file that is missing or cannot be deleted, so the count covers only
         /// real deletions; failures are logged and skipped.
         /// </summary>
-        private bool DeletedFile(string filePath)
+        private bool TryDeleteFile(string filePath)
         {
             try
             {
