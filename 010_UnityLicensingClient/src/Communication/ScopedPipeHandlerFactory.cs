@@ -45,7 +45,7 @@ namespace Unity.Licensing.Client.Communication
             }
             // The logger and stream are passed explicitly. All other constructor parameters are
             // resolved from the connection's scope.
-            var pipeHandler = (IPipeHandler) ActivatorUtilities.CreateInstance<TPipeHandler>(scope.ServiceProvider, logger, serverStream);
+            var pipeHandler = ActivatorUtilities.CreateInstance<TPipeHandler>(scope.ServiceProvider, logger, serverStream);
             return new PipeConnection(pipeHandler, scope);
         }
     }

@@ -77,7 +77,7 @@ namespace Unity.Licensing.Client.Services
             };
             // On success the result carries the group's resolved identifier; on failure it carries
             // the id the caller asked for.
-            return returnResult.Success ? Result.Ok((string)group.Identifier, returnResult.Code) : Result.Fail(returnResult.Code, returnResult.Error, entitlementGroupId);
+            return returnResult.Success ? Result.Ok(group.Identifier, returnResult.Code) : Result.Fail(returnResult.Code, returnResult.Error, entitlementGroupId);
         }
 
         private async Task<ResultWithCode<string>> ReturnUlfLicense()
@@ -124,7 +124,7 @@ namespace Unity.Licensing.Client.Services
         {
             // Only groups whose license type is Assigned are batch-deactivated; Intersect also
             // drops duplicate ids.
-            var assignedGroupIds = resolvedGroups.Where(x => x.LicenseType == LicenseType.Assigned).Select(x => (string)x.Identifier);
+            var assignedGroupIds = resolvedGroups.Where(x => x.LicenseType == LicenseType.Assigned).Select(x => x.Identifier);
             return entitlementGroupIds.Intersect(assignedGroupIds);
         }
     }
