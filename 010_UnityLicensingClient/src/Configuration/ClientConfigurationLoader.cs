@@ -102,8 +102,7 @@ namespace Unity.Licensing.Client.Configuration
                     using var response = m_HttpClient.Send(requestMessage);
                     if (response.IsSuccessStatusCode)
                     {
-                        var content = response.Content.ReadAsStringAsync().GetAwaiter();
-                        return Result.Ok(content.GetResult());
+                        return Result.Ok(response.Content.ReadAsStringAsync().GetAwaiter().GetResult());
                     }
 
                     return Result.Fail<string>($"{response.StatusCode}, {response.ReasonPhrase}");

@@ -159,8 +159,7 @@ namespace Unity.Licensing.Client.Services
             }
 
             // compute validation errors on all entitlement groups, such as ServerError
-            var entitlementGroups = System
-                .Linq.Enumerable.ToList(Resolver.GetAllEntitlementGroups());
+            var entitlementGroups = Resolver.GetAllEntitlementGroups().ToList();
 
             foreach (var entitlementGroup in entitlementGroups)
             {
@@ -217,8 +216,7 @@ namespace Unity.Licensing.Client.Services
             }
             catch (Exception e)
             {
-                var msg = $"An error occurred while building resolver: {e.Message}";
-                m_Logger.LogError(e, msg);
+                m_Logger.LogError(e, $"An error occurred while building resolver: {e.Message}");
                 return Result.Fail(e.Message);
             }
 
@@ -637,8 +635,7 @@ namespace Unity.Licensing.Client.Services
             }
             catch (Exception e)
             {
-                var msg = $"An error occurred while notifying resolver updated: {e.Message}";
-                m_Logger.LogError(e, msg);
+                m_Logger.LogError(e, $"An error occurred while notifying resolver updated: {e.Message}");
             }
         }
 

@@ -67,7 +67,7 @@ namespace Unity.Licensing.Client.Services.Replication
             }
             catch (Exception e)
             {
-                m_Logger.LogError(e, $"Exception caught while trying to sync license files, replication failed");
+                m_Logger.LogError(e, "Exception caught while trying to sync license files, replication failed");
                 return false;
             }
 
