@@ -108,32 +108,29 @@ internal abstract class PipeHandler : IPipeHandler
 
     private void Write(byte[] buffer, int index, int length)
     {
-        // Used only for the log line: the number of bytes sent.
-        var contentLength = length;
         if (m_Log.IsEnabled(LogLevel.Debug))
         {
-            m_Log.LogDebug("Sending {ContentLength} bytes to client ...", contentLength);
+            m_Log.LogDebug("Sending {ContentLength} bytes to client ...", length);
         }
 
         m_PipeStream.WriteMessage(buffer, index, length);
 
         if (m_Log.IsEnabled(LogLevel.Debug))
         {
-            m_Log.LogDebug("{ContentLength} bytes sent to client ", contentLength);
+            m_Log.LogDebug("{ContentLength} bytes sent to client ", length);
         }
     }
 
     private async Task WriteAsync(byte[] buffer, int index, int length)
     {
-        var contentLength = length;
         if (m_Log.IsEnabled(LogLevel.Debug))
         {
-            m_Log.LogDebug("Sending {ContentLength} bytes to client (async) ...", contentLength);
+            m_Log.LogDebug("Sending {ContentLength} bytes to client (async) ...", length);
         }
         await m_PipeStream.WriteMessageAsync(buffer, index, length);
         if (m_Log.IsEnabled(LogLevel.Debug))
         {
-            m_Log.LogDebug("{ContentLength} bytes sent to client (async)", contentLength);
+            m_Log.LogDebug("{ContentLength} bytes sent to client (async)", length);
         }
     }
 
